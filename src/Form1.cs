@@ -591,7 +591,7 @@ namespace StalkerGo
                             while (sr.Peek() >= 0)
                             {
                                 string line = sr.ReadLine();
-                                int i = chkListObjects.FindString(line);
+                                int i = line == "" ? -1 : chkListObjects.FindString(line);
                                 if (i == -1)
                                 {
                                     if (!line.StartsWith("@", StringComparison.Ordinal) && line != "" && !line.StartsWith("ECHO", StringComparison.Ordinal) && !line.StartsWith("REM", StringComparison.Ordinal) && !line.StartsWith("pause", StringComparison.Ordinal))
