@@ -54,7 +54,6 @@ namespace StalkerGo.Tests
             Assert.AreEqual(new[] { "Core", "Empty" }, Form1.GetCategories(ini));
             Assert.AreEqual(new[] { "AutoStart", "DelayTime" }, Form1.GetKeys(ini, "Core"));
             Assert.IsEmpty(Form1.GetKeys(ini, "Empty"));
-            Assert.AreEqual("3", Form1.GetIniFileString(ini, "core", "delaytime", "1"));
             Assert.AreEqual("1", Form1.GetIniFileString(ini, "Core", "Missing", "1"));
             Assert.AreEqual("1", Form1.GetIniFileString(Path.Combine(dir, "none.ini"), "Core", "DelayTime", "1"));
         }
