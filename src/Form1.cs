@@ -591,10 +591,10 @@ namespace StalkerGo
                             while (sr.Peek() >= 0)
                             {
                                 string line = sr.ReadLine();
-                                int i = line == "" ? -1 : chkListObjects.FindString(line);
+                                int i = line.Trim() == "" ? -1 : chkListObjects.FindString(line);
                                 if (i == -1)
                                 {
-                                    if (!line.StartsWith("@", StringComparison.Ordinal) && line != "" && !line.StartsWith("ECHO", StringComparison.Ordinal) && !line.StartsWith("REM", StringComparison.Ordinal) && !line.StartsWith("pause", StringComparison.Ordinal))
+                                    if (!line.StartsWith("@", StringComparison.Ordinal) && line.Trim() != "" && !line.StartsWith("ECHO", StringComparison.Ordinal) && !line.StartsWith("REM", StringComparison.Ordinal) && !line.StartsWith("pause", StringComparison.Ordinal))
                                     {
                                         chkListObjects.Items.Add(line);
                                         i = chkListObjects.FindString(line);

@@ -54,7 +54,7 @@ namespace StalkerGo.Tests
         public void LoadBatchTicksEachCommandLineOfTheFile()
         {
             string batch = Path.Combine(dir, "start.bat");
-            File.WriteAllText(batch, "@echo off\r\nREM tools\r\nECHO starting\r\n\r\nlisted.exe\r\nnew.exe -q\r\npause\r\n");
+            File.WriteAllText(batch, "@echo off\r\nREM tools\r\nECHO starting\r\n\r\n \t\r\nlisted.exe\r\nnew.exe -q\r\npause\r\n");
             Start("[Core]\nAllObjects=first.exe|listed.exe\n");
             var captions = Answer(batch, "Open", null, "OK");
             Click("btnLoadBatch_Click");
