@@ -274,10 +274,11 @@ namespace StalkerGo
                 {
                     // Execute Process
                     Process.Start(exe, arg);
+                    DicesLaunch++;
                 }
                 catch (Exception ex)
                 {
-                    // A failed start is listed and counted, and the loop moves on to the next
+                    // A failed start is listed, not counted, and the loop moves on to the next
                     // item.
                     lstResult.Items.Add("Error: " + exe + " - " + ex.Message);
                 }
@@ -285,10 +286,9 @@ namespace StalkerGo
                 // App Delay
                 int delay = System.Convert.ToInt16(numDelay.Value) * 1000;
                 if (chkDelay.Checked) { System.Threading.Thread.Sleep(delay); }
-                DicesLaunch++;
             }
 
-            if (DicesLaunch == 0) { lstResult.Items.Add("No Applications Selected"); } else { lstResult.Items.Add(DicesLaunch + " Applications Started"); }
+            if (DicesLaunch == 0 && lstResult.Items.Count == 0) { lstResult.Items.Add("No Applications Selected"); } else { lstResult.Items.Add(DicesLaunch + " Applications Started"); }
             btnStart.Text = tmp;
             btnStart.BackColor = Color.LightGreen;
         }

@@ -34,7 +34,7 @@ namespace StalkerGo.Tests
             Assert.GreaterOrEqual(watch.ElapsedMilliseconds, 3000);
             Assert.AreEqual(2, Results().Length);
             StringAssert.StartsWith("Error: /missing/prog.exe - ", Results()[0]);
-            Assert.AreEqual("3 Applications Started", Results()[1]);
+            Assert.AreEqual("2 Applications Started", Results()[1]);
             Assert.IsTrue(Made("a") && Made("b"));
             Assert.IsFalse(Made("c"));
         }
