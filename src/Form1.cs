@@ -243,15 +243,20 @@ namespace StalkerGo
             }
         }
 
+        private bool Stopping;
+
         private void btnStart_Click(object sender, EventArgs e)
         {
+            // A click on "Stop" during the App Delay ends the run before the next item.
+            if (btnStart.Text == "Stop") { Stopping = true; return; }
+            Stopping = false;
             lstResult.Items.Clear();
             string tmp = btnStart.Text;
             btnStart.Text = "Stop";
             btnStart.BackColor = Color.LightSalmon;
 
             int DicesLaunch = 0;
-            foreach (string item in chkListObjects.CheckedItems)
+            foreach (string item in new System.Collections.ArrayList(chkListObjects.CheckedItems))
             {
                 // Split Command / Parameters
                 string[] args = CommandLineToArgs(item);
@@ -285,7 +290,9 @@ namespace StalkerGo
 
                 // App Delay
                 int delay = System.Convert.ToInt16(numDelay.Value) * 1000;
-                if (chkDelay.Checked) { System.Threading.Thread.Sleep(delay); }
+                // Messages are handled while waiting, so that the Stop click is seen.
+                if (chkDelay.Checked) { Stopwatch wait = Stopwatch.StartNew(); while (!Stopping && wait.ElapsedMilliseconds < delay) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } }
+                if (Stopping) { break; }
             }
 
             if (DicesLaunch == 0 && lstResult.Items.Count == 0) { lstResult.Items.Add("No Applications Selected"); } else { lstResult.Items.Add(DicesLaunch + " Applications Started"); }

@@ -24,7 +24,7 @@ namespace StalkerGo.Tests
         public void GoStartsTheTickedEntriesWithTheirDelayAndListsFailures()
         {
             string touch = "touch " + dir + "/";
-            Start("[Core]\nDelay=True\nAllObjects=" + touch + "a|" + touch + "b|" + touch + "c|/missing/prog.exe -q\n");
+            Start("[Core]\nDelay=True\nAllObjects=" + touch + "a|" + touch + "b|" + touch + "c|" + touch + "d|" + touch + "e|/missing/prog.exe -q\n");
             Click("btnStart_Click");
             Assert.AreEqual(new[] { "No Applications Selected" }, Results());
 
@@ -36,7 +36,20 @@ namespace StalkerGo.Tests
             StringAssert.StartsWith("Error: /missing/prog.exe - ", Results()[0]);
             Assert.AreEqual("2 Applications Started", Results()[1]);
             Assert.IsTrue(Made("a") && Made("b"));
-            Assert.IsFalse(Made("c"));
+
+            // Stop, clicked during the delay, ends the run before the next entry.
+            foreach (int i in new[] { 0, 1, 2, 3, 4, 5 }) form.chkListObjects.SetItemChecked(i, i >= 4);
+            Timer stop = new Timer { Interval = 500 };
+            stop.Tick += delegate { stop.Stop(); Field<Button>(form, "btnStart").PerformClick(); };
+            stop.Start();
+            watch.Restart();
+            Click("btnStart_Click");
+            stop.Dispose();
+            Assert.Less(watch.ElapsedMilliseconds, 1000);
+            Assert.AreEqual(new[] { "1 Applications Started" }, Results());
+            Assert.IsTrue(Made("d"));
+            Assert.IsFalse(Made("e"));
+            Assert.IsFalse(File.Exists(Path.Combine(dir, "c")));
         }
 
         [Test]
