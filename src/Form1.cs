@@ -255,7 +255,7 @@ namespace StalkerGo
             btnStart.Text = "Stop";
             btnStart.BackColor = Color.LightSalmon;
 
-            int DicesLaunch = 0;
+            int Started = 0;
             foreach (string item in new System.Collections.ArrayList(chkListObjects.CheckedItems))
             {
                 // Split Command / Parameters
@@ -279,7 +279,7 @@ namespace StalkerGo
                 {
                     // Execute Process
                     Process.Start(exe, arg);
-                    DicesLaunch++;
+                    Started++;
                 }
                 catch (Exception ex)
                 {
@@ -295,7 +295,7 @@ namespace StalkerGo
                 if (Stopping) { break; }
             }
 
-            if (DicesLaunch == 0 && lstResult.Items.Count == 0) { lstResult.Items.Add("No Applications Selected"); } else { lstResult.Items.Add(DicesLaunch + " Applications Started"); }
+            if (Started == 0 && lstResult.Items.Count == 0) { lstResult.Items.Add("No Applications Selected"); } else { lstResult.Items.Add(Started + " Applications Started"); }
             btnStart.Text = tmp;
             btnStart.BackColor = Color.LightGreen;
         }
